@@ -122,7 +122,10 @@ namespace Ice.Lib.Framework
         {
             LastText = text;
             Form box = new Form { Text = "Message", ClientSize = new Size(360, 160), StartPosition = FormStartPosition.CenterScreen };
+            Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom };
+            ok.Click += delegate { box.Close(); };
             box.Controls.Add(new Label { Text = text, Dock = DockStyle.Fill });
+            box.Controls.Add(ok);
             box.Show();
         }
     }

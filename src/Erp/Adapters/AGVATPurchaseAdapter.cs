@@ -168,10 +168,9 @@ namespace Erp.Adapters
             try
             {
                 tmpDS = this.reportBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
-                // Agent parameters replace the current data only when a parameter row is already
-                // loaded; with no rows the fetched set is discarded and the method still returns
-                // true.
-                if (reportData.AGVATPurchaseParam.Count > 0)
+                // Agent parameters replace the current data only when the fetch brought a
+                // parameter row; an empty answer leaves the loaded parameters as they are.
+                if (tmpDS.AGVATPurchaseParam.Count > 0)
                 {
                     reportData.Clear();
                     reportData.Merge(tmpDS, false, System.Data.MissingSchemaAction.Ignore);

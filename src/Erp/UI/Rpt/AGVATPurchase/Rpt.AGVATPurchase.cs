@@ -96,8 +96,8 @@ namespace Erp.UI.Rpt.AGVATPurchase
         protected override void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
         {
             this.adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
-            // The reload reads the current row, so it runs only when the fetch produced at least
-            // one row. The same guard applies after loading defaults and task definitions.
+            // The reload reads the current row, so it runs only when the view holds at least one
+            // row. The same guard applies after loading defaults and task definitions.
             if (base.ReportParmsView.dataView.Count > 0)
             {
                 this.loadParams();
