@@ -1,8 +1,3 @@
-using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-
 using Ice.Lib.Framework;
 
 namespace Erp.UI.Rpt.AGVATPurchase
