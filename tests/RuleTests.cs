@@ -32,6 +32,10 @@ public class RuleTests
         screen.Get<EpiUltraCombo>("cboSchedule").Value = 0L;
         Assert.Equal(false, screen.Row["RecurringTask"]);
         Assert.False(screen.Get<EpiCheckBox>("chkRecurring").Checked);
+        screen.Get<EpiUltraCombo>("cboSchedule").Value = 3L;
+        screen.Get<EpiCheckBox>("chkRecurring").Checked = true;
+        screen.Get<EpiUltraCombo>("cboSchedule").Value = null;
+        Assert.Equal(false, screen.Row["RecurringTask"]);
 
         screen.Row["AgentSchedNum"] = 3L;
         screen.Row["RecurringTask"] = true;

@@ -312,10 +312,10 @@ namespace Erp.UI.Rpt.AGVATPurchase
             switch (ea.Column.ColumnName)
             {
                 case "AgentSchedNum":
-                    // Setting the schedule back to 0 also clears RecurringTask, matching the row
-                    // rule that locks that field. Convert.ToInt64 throws if the proposed value is
-                    // not numeric; DBNull converts to 0.
-                    if (Convert.ToInt64(ea.ProposedValue) == 0)
+                    // Setting the schedule back to 0, or clearing it, also clears RecurringTask,
+                    // matching the row rule that locks that field. Convert.ToInt64 throws if the
+                    // proposed value is not numeric, so a cleared (DBNull) value is tested first.
+                    if (ea.ProposedValue is DBNull || Convert.ToInt64(ea.ProposedValue) == 0)
                     {
                         ea.Row["RecurringTask"] = false;
                     }
