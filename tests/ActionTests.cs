@@ -76,6 +76,11 @@ public class ActionTests
             screen.Get<EpiTextBox>("txtUserDesc").Text = "edited";
             screen.Click("LoadAgentTask");
             Assert.Equal("agent", screen.Get<EpiTextBox>("txtUserDesc").Text);
+            AGVATPurchaseAdapter fresh = new AGVATPurchaseAdapter(screen.Trans);
+            fresh.BOConnect();
+            AgentTask task = AGVATPurchaseImpl.Tasks[(int)screen.Row["AgentTaskNum"]];
+            fresh.GetParamsFromAgent(task.AgentID, 1L, (int)screen.Row["AgentTaskNum"]);
+            Assert.Equal("agent", fresh.ReportData.AGVATPurchaseParam.Rows[0]["TaskNote"]);
 
             screen.Row["AgentTaskNum"] = 9999;
             screen.Click("LoadAgentTask");
