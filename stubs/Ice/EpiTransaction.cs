@@ -121,8 +121,8 @@ namespace Ice.Lib.Framework
         protected internal abstract void OnButtonClick(string EpiBinding);
         protected internal abstract string adapterGetTokenList(string tokenDataType);
         protected internal abstract bool adapterRunDirect();
-        protected internal abstract void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum);
-        protected internal abstract void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum);
+        protected internal abstract void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum);
+        protected internal abstract void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum);
         protected internal abstract void adapterClearDataSets();
         protected internal abstract string adapterGetRptArchiveList();
         protected internal abstract bool adapterGetDefaults();

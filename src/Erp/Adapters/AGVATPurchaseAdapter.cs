@@ -157,17 +157,17 @@ namespace Erp.Adapters
         /// Invokes GetParamsFromAgent method of the BO.
         /// </summary>
         /// <param name="agentID">The ID of the agent that will process this report.</param>
-        /// <param name="angetSchedNum">The binary id number for the agent schedule.</param>
+        /// <param name="agentSchedNum">The binary id number for the agent schedule.</param>
         /// <param name="agentTaskNum">The task number for the agent.</param>
         /// <returns>True if successful, False otherwise.</returns>
-        public Boolean GetParamsFromAgent(string agentID, Int64 angetSchedNum, int agentTaskNum)
+        public Boolean GetParamsFromAgent(string agentID, Int64 agentSchedNum, int agentTaskNum)
         {
             Erp.Rpt.AGVATPurchaseDataSet tmpDS;
             bool result = true;
 
             try
             {
-                tmpDS = this.reportBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+                tmpDS = this.reportBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
                 // Agent parameters replace the current data only when the fetch brought a
                 // parameter row; an empty answer leaves the loaded parameters as they are.
                 if (tmpDS.AGVATPurchaseParam.Count > 0)
@@ -225,17 +225,17 @@ namespace Erp.Adapters
         /// Invokes SubmitToAgent method of the BO.
         /// </summary>
         /// <param name="agentID">The ID of the agent that will process this report.</param>
-        /// <param name="angetSchedNum">The binary id number for the agent schedule.</param>
+        /// <param name="agentSchedNum">The binary id number for the agent schedule.</param>
         /// <param name="agentTaskNum">The task number for the agent.</param>
         /// <returns>True if successful, False otherwise.</returns>
-        public Boolean SubmitToAgent(string agentID, Int64 angetSchedNum, int agentTaskNum)
+        public Boolean SubmitToAgent(string agentID, Int64 agentSchedNum, int agentTaskNum)
         {
             bool result = true;
             try
             {
                 // The UI program name is passed so the agent can associate the queued task with
                 // this report screen.
-                this.reportBO.SubmitToAgent(reportData, agentID, angetSchedNum, agentTaskNum, "Erp.UIRpt.AGVATPurchase");
+                this.reportBO.SubmitToAgent(reportData, agentID, agentSchedNum, agentTaskNum, "Erp.UIRpt.AGVATPurchase");
 
             }
             catch

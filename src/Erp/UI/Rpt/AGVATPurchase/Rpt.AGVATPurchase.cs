@@ -87,15 +87,15 @@ namespace Erp.UI.Rpt.AGVATPurchase
             return this.adapter.RunDirect();
         }
 
-        protected override void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             this.preSubmit();
-            this.adapter.SubmitToAgent(agentID, angetSchedNum, agentTaskNum);
+            this.adapter.SubmitToAgent(agentID, agentSchedNum, agentTaskNum);
         }
 
-        protected override void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
-            this.adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            this.adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
             // The reload reads the current row, so it runs only when the view holds at least one
             // row. The same guard applies after loading defaults and task definitions.
             if (base.ReportParmsView.dataView.Count > 0)
