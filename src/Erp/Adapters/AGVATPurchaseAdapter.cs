@@ -399,7 +399,7 @@ namespace Erp.Adapters
             {
                 // Returns the same instance as ReportData, not a copy; changes through either view
                 // affect both.
-                return (System.Data.DataSet)(reportData);
+                return reportData;
             }
         }
 

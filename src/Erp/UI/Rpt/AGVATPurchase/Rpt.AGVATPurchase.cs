@@ -142,8 +142,7 @@ namespace Erp.UI.Rpt.AGVATPurchase
 
         protected override bool adapterGetDefaults()
         {
-            bool nonArchive = false;
-            nonArchive = this.adapter.GetDefaults();
+            bool nonArchive = this.adapter.GetDefaults();
             if( base.ReportParmsView.dataView.Count > 0 )
             {
             this.loadParams();
@@ -172,7 +171,6 @@ namespace Erp.UI.Rpt.AGVATPurchase
 
         private bool LookupCustomer(bool showSearch, string tableID, string loadString)
         {
-            DataSet dset;
             bool cancel = false;
             bool multiSelect = false;
             string whereClause = "";
@@ -205,7 +203,7 @@ namespace Erp.UI.Rpt.AGVATPurchase
                     }
                 }
 
-                dset = SearchFunctions.listLookup(this, "CustomerAdapter",
+                SearchFunctions.listLookup(this, "CustomerAdapter",
                                            ref cancel, showSearch,
                                            whereClause,
                                            true);
@@ -238,7 +236,6 @@ namespace Erp.UI.Rpt.AGVATPurchase
 
         private bool LookupPart(bool showSearch, string tableID, string loadString)
         {
-            DataSet dset;
             bool cancel = false;
             bool multiSelect = false;
             string whereClause = "";
@@ -266,7 +263,7 @@ namespace Erp.UI.Rpt.AGVATPurchase
                     }
                 }
 
-                dset = SearchFunctions.listLookup(this, "PartAdapter",
+                SearchFunctions.listLookup(this, "PartAdapter",
                                            ref cancel, showSearch,
                                            whereClause,
                                            true);
@@ -296,12 +293,10 @@ namespace Erp.UI.Rpt.AGVATPurchase
 
         protected override bool adapterGetNewParameters()
         {
-            bool retVal = true;
             // Filters are reset before new parameters are fetched so earlier selections do not
             // carry over.
             this.clearFilters();
-            retVal = this.adapter.GetNewParameters();
-            return retVal;
+            return this.adapter.GetNewParameters();
         }
 
         private void ReportParms_ColumnChanged(object sender, DataColumnChangeEventArgs ea)
