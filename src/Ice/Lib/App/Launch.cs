@@ -18,10 +18,7 @@ namespace Ice.Lib.App
             lTrans = new Erp.UI.Rpt.AGVATPurchase.Transaction(this);
             
             //------ Create the form supplying the Transaction as a reference
-            lForm = new 
-                
-                
-                Erp.UI.Rpt.AGVATPurchase.AGVATPurchaseReportForm(lTrans);
+            lForm = new Erp.UI.Rpt.AGVATPurchase.AGVATPurchaseReportForm(lTrans);
         }
     }
 }
