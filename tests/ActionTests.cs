@@ -78,8 +78,7 @@ public class ActionTests
             Assert.Equal("agent", screen.Get<EpiTextBox>("txtUserDesc").Text);
             AGVATPurchaseAdapter fresh = new AGVATPurchaseAdapter(screen.Trans);
             fresh.BOConnect();
-            AgentTask task = AGVATPurchaseImpl.Tasks[(int)screen.Row["AgentTaskNum"]];
-            fresh.GetParamsFromAgent(task.AgentID, 1L, (int)screen.Row["AgentTaskNum"]);
+            fresh.GetParamsFromAgent(EpiReportTransaction.AgentID, 1L, (int)screen.Row["AgentTaskNum"]);
             Assert.Equal("agent", fresh.ReportData.AGVATPurchaseParam.Rows[0]["TaskNote"]);
 
             screen.Row["AgentTaskNum"] = 9999;
